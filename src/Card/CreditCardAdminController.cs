@@ -17,7 +17,7 @@ namespace QuaviNia.XTime.CreditCard.Card;
 [RemoteService(Name = "CreditCard")]
 [Authorize("CreditCard.Admin.Cards")]
 [Route("api/credit-card/admin/credit-cards")]
-public abstract class CreditCardAdminController:CreditCardController
+public class CreditCardAdminController:CreditCardController
 {
     private readonly ICardsAdminAppService _cardsAdminService;
     public CreditCardAdminController(ICardsAdminAppService cardsAdminService)

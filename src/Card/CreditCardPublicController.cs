@@ -13,7 +13,7 @@ namespace QuaviNia.XTime.CreditCard.Card;
 [Area("creditCard")]
 [RemoteService(Name = "CreditCard")]
 [Route("api/credit-card/public/credit-cards")]
-public abstract class CreditCardPublicController:CreditCardController
+public class CreditCardPublicController:CreditCardController
 {
     private readonly ICardsPublicAppService _cardsPublicService;
     public CreditCardPublicController(ICardsPublicAppService cardsPublicService)

@@ -16,7 +16,7 @@ namespace QuaviNia.XTime.CreditCard.Card;
 [RemoteService(Name = "CreditCard")]
 [Authorize("CreditCard.Admin.Cards")]
 [Route("api/credit-card/admin/user-cards")]
-public abstract class UserCardsAdminController:CreditCardController
+public class UserCardsAdminController:CreditCardController
 {
     private readonly IUserCardsAdminAppService _userCardsAdminService;
     public UserCardsAdminController(IUserCardsAdminAppService userCardsAdminService)

@@ -16,7 +16,7 @@ namespace QuaviNia.XTime.CreditCard.Card;
 [RemoteService(Name = "CreditCard")]
 [Authorize]
 [Route("api/credit-card/app/user-cards")]
-public abstract class UserCardsAppController : CreditCardController
+public class UserCardsAppController : CreditCardController
 {
     private readonly IUserCardsAppService _userCardsAppService;
     public UserCardsAppController(IUserCardsAppService userCardsAppService)

@@ -1,0 +1,8 @@
+namespace QuaviNia.XTime.CreditCard.Card.Admin.Dtos;
+
+public class UpdateCardRequestDto
+{
+    public string Name { get; set; } = string.Empty;
+
+    public CardStatus Status { get; set; }
+}

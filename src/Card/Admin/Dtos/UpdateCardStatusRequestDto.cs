@@ -1,0 +1,6 @@
+namespace QuaviNia.XTime.CreditCard.Card.Admin.Dtos;
+
+public class UpdateCardStatusRequestDto
+{
+    public CardStatus Status { get; set; }
+}

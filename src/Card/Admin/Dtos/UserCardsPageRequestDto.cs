@@ -1,0 +1,7 @@
+using Volo.Abp.Application.Dtos;
+
+namespace QuaviNia.XTime.CreditCard.Card.Admin.Dtos;
+
+public class UserCardsPageRequestDto : PagedResultRequestDto
+{
+}

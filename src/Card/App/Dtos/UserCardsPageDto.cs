@@ -1,0 +1,5 @@
+namespace QuaviNia.XTime.CreditCard.Card.App.Dtos;
+
+public class UserCardsPageDto : UserCardsDto
+{
+}

@@ -1,0 +1,7 @@
+namespace QuaviNia.XTime.CreditCard.Card;
+
+public enum CardStatus
+{
+    Inactive,
+    Active
+}

@@ -1,0 +1,5 @@
+namespace QuaviNia.XTime.CreditCard.Card.Public.Dtos;
+
+public class CardPageDto : CardDto
+{
+}

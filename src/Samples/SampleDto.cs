@@ -1,0 +1,6 @@
+namespace QuaviNia.XTime.CreditCard.Samples;
+
+public class SampleDto
+{
+    public int Value { get; set; }
+}
