@@ -1,4 +1,3 @@
-using System.Reflection;
 using Localization.Resources.AbpUi;
 using QuaviNia.XTime.CreditCard.Localization;
 using Microsoft.Extensions.DependencyInjection;

@@ -5,7 +5,6 @@ using System;
 using Volo.Abp;
 using Volo.Abp.Application.Dtos;
 using System.Threading.Tasks;
-using QuaviNia.XTime.CreditCard;
 
 namespace QuaviNia.XTime.CreditCard.Card;
 
@@ -26,7 +25,7 @@ public class CreditCardAdminController:CreditCardController
     }
     [HttpGet]
     [Route("{id}")]
-    public async Task<QuaviNia.XTime.ResponseData<CardDto>> GetAsync(Guid id)
+    public async Task<ResponseData<CardDto>> GetAsync(Guid id)
     {
         return await _cardsAdminService.GetAsync(id);
     }
@@ -36,7 +35,7 @@ public class CreditCardAdminController:CreditCardController
     /// </summary>
     [HttpPost]
     [Authorize("CreditCard.Admin.Cards.Create")]
-    public async Task<QuaviNia.XTime.ResponseData<CreateCardResponseDto>> CreateAsync(CreateCardRequestDto input)
+    public async Task<ResponseData<CreateCardResponseDto>> CreateAsync(CreateCardRequestDto input)
     {
         return await _cardsAdminService.CreateAsync(input);
     }
@@ -44,7 +43,7 @@ public class CreditCardAdminController:CreditCardController
     [HttpPut]
     [Authorize("CreditCard.Admin.Cards.Update")]
     [Route("{id}")]
-    public async Task<QuaviNia.XTime.ResponseData<UpdateCardResponseDto>> UpdateAsync(Guid id,UpdateCardRequestDto input)
+    public async Task<ResponseData<UpdateCardResponseDto>> UpdateAsync(Guid id,UpdateCardRequestDto input)
     {
         return await _cardsAdminService.UpdateAsync(id, input);
     }
@@ -56,7 +55,7 @@ public class CreditCardAdminController:CreditCardController
     [HttpPut]
     [Authorize("CreditCard.Admin.Cards.Update")]
     [Route("update-status/{id}")]
-    public async Task<QuaviNia.XTime.ResponseData<UpdateCardResponseDto>> UpdateStatusAsync(Guid id, UpdateCardStatusRequestDto input)
+    public async Task<ResponseData<UpdateCardResponseDto>> UpdateStatusAsync(Guid id, UpdateCardStatusRequestDto input)
     {
         return await _cardsAdminService.UpdateStatusAsync(id, input);
     }
@@ -76,7 +75,7 @@ public class CreditCardAdminController:CreditCardController
     /// </summary>
     [HttpGet]
     [Route("page")]
-    public async Task<QuaviNia.XTime.ResponseData<PagedResultDto<CardPageDto>>> GetPageAsync(CardPageRequestDto input)
+    public async Task<ResponseData<PagedResultDto<CardPageDto>>> GetPageAsync(CardPageRequestDto input)
     {
         return await _cardsAdminService.GetPageAsync(input);
     }

@@ -22,13 +22,13 @@ public class CreditCardPublicController:CreditCardController
     }
     [HttpGet]
     [Route("{id}")]
-    public async Task<QuaviNia.XTime.ResponseData<CardDto>> GetAsync(Guid id)
+    public async Task<ResponseData<CardDto>> GetAsync(Guid id)
     {
         return await _cardsPublicService.GetAsync(id);
     }
     [HttpGet]
     [Route("page")]
-    public async Task<QuaviNia.XTime.ResponseData<PagedResultDto<CardPageDto>>> GetPageAsync(CardPageRequestDto input)
+    public async Task<ResponseData<PagedResultDto<CardPageDto>>> GetPageAsync(CardPageRequestDto input)
     {
         return await _cardsPublicService.GetPageAsync(input);
     }

@@ -28,14 +28,14 @@ public class UserCardsAdminController:CreditCardController
     /// </summary>
     [HttpGet]
     [Route("{id}")]
-    public async Task<QuaviNia.XTime.ResponseData<UserCardsDto>> SelectAsync(Guid id)
+    public async Task<ResponseData<UserCardsDto>> SelectAsync(Guid id)
     {
         return await _userCardsAdminService.SelectAsync(id);
     }
     
     [HttpPost]
     [Authorize("CreditCard.Admin.Cards.Create")]
-    public async Task<QuaviNia.XTime.ResponseData<CreateUserCardResponseDto>> CreateAsync(CreateUserCardRequestDto input)
+    public async Task<ResponseData<CreateUserCardResponseDto>> CreateAsync(CreateUserCardRequestDto input)
     {
         return await _userCardsAdminService.CreateAsync(input);
     }
@@ -46,7 +46,7 @@ public class UserCardsAdminController:CreditCardController
     [HttpPut]
     [Authorize("CreditCard.Admin.Cards.Update")]
     [Route("update-status/{id}")]
-    public async Task<QuaviNia.XTime.ResponseData<UpdateUserCardResponseDto>> UpdateStatusAsync(Guid id, UpdateUserCardStatusRequestDto input)
+    public async Task<ResponseData<UpdateUserCardResponseDto>> UpdateStatusAsync(Guid id, UpdateUserCardStatusRequestDto input)
     {
         return await _userCardsAdminService.UpdateStatusAsync(id, input);
     }
@@ -56,7 +56,7 @@ public class UserCardsAdminController:CreditCardController
     /// </summary>
     [HttpGet]
     [Route("page")]
-    public async Task<QuaviNia.XTime.ResponseData<PagedResultDto<UserCardsPageDto>>> GetPageAsync(UserCardsPageRequestDto input)
+    public async Task<ResponseData<PagedResultDto<UserCardsPageDto>>> GetPageAsync(UserCardsPageRequestDto input)
     {
         return await _userCardsAdminService.GetPageAsync(input);
     }

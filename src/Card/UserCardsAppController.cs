@@ -25,7 +25,7 @@ public class UserCardsAppController : CreditCardController
     }
     [HttpGet]
     [Route("{id}")]
-    public async Task<QuaviNia.XTime.ResponseData<UserCardsDto>> SelectAsync(Guid id)
+    public async Task<ResponseData<UserCardsDto>> SelectAsync(Guid id)
     {
         return await _userCardsAppService.SelectAsync(id);
     }
@@ -33,14 +33,14 @@ public class UserCardsAppController : CreditCardController
     /// Unlike the admin create, no permission beyond sign-in is required.
     /// </summary>
     [HttpPost]
-    public async Task<QuaviNia.XTime.ResponseData<CreateUserCardResponseDto>> CreateAsync(CreateUserCardRequestDto input)
+    public async Task<ResponseData<CreateUserCardResponseDto>> CreateAsync(CreateUserCardRequestDto input)
     {
         return await _userCardsAppService.CreateAsync(input);
     }
 
     [HttpGet]
     [Route("page")]
-    public async Task<QuaviNia.XTime.ResponseData<PagedResultDto<UserCardsPageDto>>> GetPageAsync(UserCardsPageRequestDto input)
+    public async Task<ResponseData<PagedResultDto<UserCardsPageDto>>> GetPageAsync(UserCardsPageRequestDto input)
     {
         return await _userCardsAppService.GetPageAsync(input);
     }
